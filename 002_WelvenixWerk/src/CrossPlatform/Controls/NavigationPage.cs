@@ -1,0 +1,26 @@
+using Xamarin.Forms;
+
+using Welvenix.Werk.CrossPlatform.Extensions;
+
+namespace Welvenix.Werk.CrossPlatform.Controls
+{
+    public class NavigationPage : Xamarin.Forms.NavigationPage
+    {
+        public NavigationPage()
+        {
+        }
+
+        public NavigationPage(Page root) : base(root)
+        {
+        }
+
+#if __IOS__
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            Tint = App.ThemeBackgroundColor;
+            NavigationBar.TextColor = App.ThemeForegroundColor;
+        }
+#endif
+    }
+}

@@ -1,0 +1,7 @@
+namespace Welvenix.Werk.Droid
+{
+	public class LocalFileBaseUrl : CrossPlatform.Services.IBaseUrl
+	{
+		public string Get() => "file:///android_asset/";
+	}
+}
