@@ -47,7 +47,7 @@ namespace Welvenix.Werk.CrossPlatform
 				// Duration is in seconds and Distance in meters. For example, 5400 s at rate 20
 				// gives 1.5 × 20 = 30, 2500 m at rate 2 gives 2.5 × 2 = 5, and any other type
 				// earns the flat Rate. The rounding settings are not applied here.
-				return (decimal)((this.RateType == RateType.Time) ? (this.Duration / 60d / 60d) : ((this.RateType == RateType.Distance) ? (this.Distance / 1000d) : 1d)) * this.Rate;
+				return (decimal)((this.RateType == RateType.Hourly) ? (this.Duration / 60d / 60d) : ((this.RateType == RateType.Distance) ? (this.Distance / 1000d) : 1d)) * this.Rate;
 			}
 		}
 		#endregion

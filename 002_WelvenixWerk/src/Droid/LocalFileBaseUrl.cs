@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.LocalFileBaseUrl))]
+
 namespace Welvenix.Werk.Droid
 {
 	public class LocalFileBaseUrl : CrossPlatform.Services.IBaseUrl

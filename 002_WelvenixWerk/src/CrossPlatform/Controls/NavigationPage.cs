@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 
-using Welvenix.Werk.CrossPlatform.Extensions;
-
 namespace Welvenix.Werk.CrossPlatform.Controls
 {
     public class NavigationPage : Xamarin.Forms.NavigationPage

@@ -1,5 +1,6 @@
 using Welvenix.Werk.CrossPlatform.Database;
 using Welvenix.Werk.CrossPlatform.Pages.ViewModels;
+using Welvenix.Werk.CrossPlatform.Utils;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -54,9 +54,9 @@ namespace Welvenix.Werk.CrossPlatform.Pages
                 vm.Contact.RateType = (RateType)vm.RateTypeText;
                 // Rate is parsed as text, so a blank or non-numeric entry throws here.
                 var rate = decimal.Parse(vm.Rate);
-                // Distance rates are stored per mile. A per-kilometre entry is turned into per
-                // mile by dividing by 1.60934, so 1.00 per km is stored as about 0.6214.
-                if (App.Units != DistanceUnit.Miles && vm.Contact.RateType == RateType.Distance)
+                // Distance rates are stored per km. Outside metric units a per-mile entry is turned
+                // into per km by dividing by 1.60934, so 1.00 per mile is stored as about 0.6214.
+                if (App.Units != Units.Metric && vm.Contact.RateType == RateType.Distance)
                 {
                     rate = rate / 1.60934m;
                 }

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using Welvenix.Werk.CrossPlatform.Database;
 using Welvenix.Werk.CrossPlatform.Pages.ViewModels;
+using Welvenix.Werk.CrossPlatform.Utils;
 using Xamarin.Forms;
 
 namespace Welvenix.Werk.CrossPlatform.Pages

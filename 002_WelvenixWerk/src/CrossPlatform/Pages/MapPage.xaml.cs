@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Welvenix.Werk.CrossPlatform.Controls;
 using Welvenix.Werk.CrossPlatform.Pages.ViewModels;
+using Welvenix.Werk.CrossPlatform.Utils;
 using Welvenix.Werk.CrossPlatform.Services;
 using Welvenix.Werk.CrossPlatform.Views;
 using Plugin.Geolocator;
@@ -61,7 +62,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 		    if (vm.SelectedContact != null)
 		    {
                 // Uses the last fix. If no position has arrived yet, CurrentPosition is null.
-                var checkin = new Checkin { ContactId = vm.SelectedContact.Id, Position = new Werk.Position(CurrentPosition) };
+                var checkin = new Checkin { ContactId = vm.SelectedContact.Id, Position = new CrossPlatform.Position(CurrentPosition) };
 		        // While a job is running, the check-in is kept on the job and saved with it.
 		        // Otherwise it is written straight to the database.
 		        if (CurrentJob != null)
@@ -100,7 +101,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 		            };
                     // The starting point is recorded at once, because later fixes only extend the
                     // line once the position has moved.
-                    CurrentJob.Positions.Add(new Werk.Position(CurrentPosition));
+                    CurrentJob.Positions.Add(new CrossPlatform.Position(CurrentPosition));
                     CurrentPolyline = MapView.CreatePolyline();
 		            CurrentPolyline.Color = Color.Blue;
 		            CurrentPolyline.Width = 5;
@@ -250,7 +251,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 			}
 			if (CurrentJob != null)
 			{
-                CurrentJob.Positions.Add(new Werk.Position(e.Position));
+                CurrentJob.Positions.Add(new CrossPlatform.Position(e.Position));
 			}
             vm.UpdatePosition(CurrentPosition);
             // Distance is -1 on the first fix and 0 when the position has not moved, so only real

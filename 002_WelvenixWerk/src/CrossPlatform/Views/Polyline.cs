@@ -7,6 +7,8 @@ using Xamarin.Forms;
 
 namespace Welvenix.Werk.CrossPlatform.Views
 {
+	using Position = Plugin.Geolocator.Abstractions.Position;
+
 	/// <summary>
 	/// Bindable route line; ratings, colour and width are plain values pushed to the renderer via
 	/// PropertyChanged.

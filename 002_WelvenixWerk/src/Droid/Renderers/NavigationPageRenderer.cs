@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Drawables.ColorDrawable;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.NavigationPage), typeof(NavigationPageRenderer))]
+
 namespace Welvenix.Werk.Droid.Renderers
 {
     /// <summary>

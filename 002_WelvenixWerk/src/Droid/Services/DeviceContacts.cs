@@ -4,6 +4,8 @@ using Android.Provider;
 using Welvenix.Werk.CrossPlatform.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.Services.DeviceContacts))]
+
 namespace Welvenix.Werk.Droid.Services
 {
 	class DeviceContacts : IDeviceContacts

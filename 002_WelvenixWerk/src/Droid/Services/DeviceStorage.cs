@@ -6,6 +6,8 @@ using Android.OS;
 using Welvenix.Werk.CrossPlatform.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.Services.DeviceStorage))]
+
 namespace Welvenix.Werk.Droid.Services
 {
 	class DeviceStorage : IDeviceStorage

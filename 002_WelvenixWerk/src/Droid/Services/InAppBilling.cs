@@ -7,6 +7,8 @@ using Welvenix.Werk.CrossPlatform.Services;
 using Xamarin.Forms;
 using Xamarin.InAppBilling;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.Services.InAppBilling))]
+
 namespace Welvenix.Werk.Droid.Services
 {
 	class InAppBilling : IInAppBilling

@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Android.App;
 using Welvenix.Werk.CrossPlatform.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.Services.Prompt))]
+
 namespace Welvenix.Werk.Droid.Services
 {
 	class Prompt : IPrompt

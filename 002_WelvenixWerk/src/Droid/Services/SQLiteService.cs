@@ -3,6 +3,8 @@ using System;
 using System.IO;
 using Welvenix.Werk.CrossPlatform.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Welvenix.Werk.Droid.Services.SQLiteService))]
+
 namespace Welvenix.Werk.Droid.Services
 {
 	public class SQLiteService : CrossPlatform.Services.ISQLite

@@ -69,9 +69,9 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 
 			RateTypeText = (int)c.RateType;
 			decimal rateFinal = c.Rate;
-			// Any unit setting other than the default converts a per-distance rate by 1.60934,
-			// e.g. 1.00 becomes 1.61 at two decimals.
-			if (App.Units != default(CurrentUnits) && c.RateType == RateType.Distance) {
+			// Distance rates are stored per km; outside metric units they are shown per mile,
+			// multiplied by 1.60934, e.g. 1.00 per km shows as 1.61.
+			if (App.Units != default(Units) && c.RateType == RateType.Distance) {
 				rateFinal *= 1.60934m;
 			}
 			// F2 formats with the current culture, so the decimal separator may be a comma.

@@ -139,7 +139,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
             TimeTracked = string.Join(" ", els);
 
             // Requires a selected contact while tracking, or this throws.
-            if (SelectedContact.RateType == RateType.Time)
+            if (SelectedContact.RateType == RateType.Hourly)
             {
                 EarnTracked = string.Format("{0:C}", this.Earned);
             }
@@ -169,7 +169,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
             get {
                 // Time is billed per hour and distance per km. Any other rate type is a flat Rate.
                 // Example: 1800 s at 20 per hour gives 10.
-                return (decimal)((SelectedContact.RateType == RateType.Time) ? (this.Duration / 3600.0) :
+                return (decimal)((SelectedContact.RateType == RateType.Hourly) ? (this.Duration / 3600.0) :
                     (SelectedContact.RateType == RateType.Distance) ? (this.Distance / 1000.0) : 1) * SelectedContact.Rate;
             }
         }
