@@ -22,7 +22,32 @@ namespace Java.Lang
 
         protected virtual Type ThresholdType => GetType();
 
+        /// <summary>Binds this wrapper to a Java instance (always zero here).</summary>
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+        }
+
+        /// <summary>
+        /// The managed wrapper of a Java instance. With no VM there is never a live instance, so
+        /// a zero handle gives null and any other handle has no peer either.
+        /// </summary>
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return null;
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return GetObject<T>(handle, transfer);
+        }
+
         public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
         {
         }
     }
