@@ -80,6 +80,9 @@ namespace Android.Emulator
 
         static void ResetProcess()
         {
+            // The app's data folder (SpecialFolder.Personal) is $HOME, as an app's files folder is
+            // its own on Android.
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Environment.GetEnvironmentVariable("HOME"));
             Plugin.Geolocator.CrossGeolocator.Reset();
             Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = null;
             Amazon.MobileAnalytics.MobileAnalyticsManager.MobileAnalyticsManager.Reset();

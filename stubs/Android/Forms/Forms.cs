@@ -21,10 +21,7 @@ namespace Xamarin.Forms
         {
         }
     }
-}
 
-namespace Xamarin.Forms.Platform.Android
-{
     public static class Forms
     {
         public static global::Android.Content.Context Context { get; private set; }
@@ -32,14 +29,17 @@ namespace Xamarin.Forms.Platform.Android
         public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
         {
             Context = activity;
-            Device.PlatformServices = new PlatformServices(Phone.Current.Looper);
-            Device.Info = new PhoneDeviceInfo();
+            Device.PlatformServices = new Xamarin.Forms.Platform.Android.PlatformServices(Phone.Current.Looper);
+            Device.Info = new Xamarin.Forms.Platform.Android.PhoneDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
-            DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            DependencyService.Register<ISystemResourcesProvider, Xamarin.Forms.Platform.Android.SystemResourcesProvider>();
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
         }
     }
+}
 
+namespace Xamarin.Forms.Platform.Android
+{
     public class FormsApplicationActivity : global::Android.App.Activity
     {
         Application application;

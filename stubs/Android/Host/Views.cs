@@ -55,3 +55,13 @@ namespace Android.OS
     {
     }
 }
+
+namespace Android.Util
+{
+    /// <summary>
+    /// The renderer imports this namespace and uses nothing of it.
+    /// </summary>
+    public static class Log
+    {
+    }
+}

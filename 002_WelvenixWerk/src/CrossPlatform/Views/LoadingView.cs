@@ -36,7 +36,7 @@ namespace Welvenix.Werk.CrossPlatform.Views
 			// BusyText, ProgressString and IsBusy.
 			label.SetBinding(Label.TextProperty, "BusyText");
 			progress.SetBinding(Label.TextProperty, "ProgressString");
-			SetBinding(IsVisibleProperty, "IsBusy");
+			this.SetBinding(IsVisibleProperty, "IsBusy");
 			ai.SetBinding(ActivityIndicator.IsRunningProperty, "IsBusy");
 			ai.HeightRequest = ai.WidthRequest = 50;
 

@@ -488,7 +488,7 @@ namespace Welvenix.Werk.Droid.Renderers
             double mapWidthInPixels = PositionUtils.Distance(box.Low, box.High) * 1.1d;
 
             // get screen dimensions
-            Display display = ((Activity)(Forms.Context as MainActivity)).WindowManager.DefaultDisplay;
+            Display display = ((Android.App.Activity)(Forms.Context as MainActivity)).WindowManager.DefaultDisplay;
             Point size = new Point();
             display.GetSize(size);
             int screenWidthInPixels = size.X;

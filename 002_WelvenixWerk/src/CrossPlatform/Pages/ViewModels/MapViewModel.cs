@@ -9,6 +9,8 @@ using Xamarin.Forms;
 
 namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 {
+    using Position = Plugin.Geolocator.Abstractions.Position;
+
     /// <summary>
     /// Live trip state: stopwatch time, GPS distance in meters, and earnings for the selected
     /// contact.
