@@ -170,7 +170,7 @@ namespace Android.Emulator
             }
         }
 
-        static List<string> CellTexts(Cell cell)
+        List<string> CellTexts(Cell cell)
         {
             var texts = new List<string>();
             if (cell is TextCell tc)
@@ -181,9 +181,7 @@ namespace Android.Emulator
             }
             else if (cell is ViewCell vc && vc.View != null)
             {
-                foreach (var l in new[] { vc.View }.Concat(vc.View.Descendants()).OfType<Label>())
-                    if (l.IsVisible && !string.IsNullOrEmpty(l.Text))
-                        texts.Add(l.Text);
+                texts.AddRange(Walk(vc.View).Select(i => i.Line));
             }
             return texts;
         }

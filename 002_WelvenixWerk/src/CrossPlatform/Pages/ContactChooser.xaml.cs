@@ -152,6 +152,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 		{
 			for(int i = 0; i < vm.Contacts.Count; i++) {
 				if (vm.Contacts[i].Contact.OsId.CompareTo(obj.OsId) == 0) {
+					new Database.Contacts().DeleteContact(obj.Id ?? 0);
 					vm.Contacts.RemoveAt(i);
 					return;
 				}
@@ -162,10 +163,10 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 		{
 			base.OnAppearing();
 
-			// The list is loaded and ContactPicked subscribed on first appearance only, but the
-			// handler is removed on every disappearance.
+			// ContactPicked is subscribed on every appearance, as the handler is removed on every
+			// disappearance; the list is loaded on first appearance only.
+			(Forms.Context as MainActivity).ContactPicked += OnNewContact;
 			if (FirstLoad) {
-				(Forms.Context as MainActivity).ContactPicked += OnNewContact;
 				try {
 					await vm.LoadListFromStorage("ClientList");
 				} catch (ContactChooserException ) {

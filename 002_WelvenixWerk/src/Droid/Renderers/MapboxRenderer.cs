@@ -504,8 +504,9 @@ namespace Welvenix.Werk.Droid.Renderers
             double zoomScale = Math.Log((6372798.2 * Math.Cos(latitude * Math.PI / 180)) / metersPerPixel, 2) - 8;
             var latLngZoom = new LatLngZoom((box.Low.Latitude + box.High.Latitude) / 2, (box.Low.Longitude + box.High.Longitude) / 2, zoomScale);
 
-            // set the zoom level
+            // set the zoom level, and keep the element's in step so a later ZoomLevel takes effect
             Control.SetCenterCoordinate(latLngZoom);
+            Element.ZoomLevel = zoomScale;
         }
     }
 }

@@ -54,10 +54,11 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
             var jobs = dbJobs.GetJobs(start, end);
 
             var contacts = new List<Contact>();
-            // Each distinct ContactId is looked up once, in the order its first job appears.
+            // Each distinct ContactId is looked up once, in the order its first job appears; a
+            // deleted client stands in as a contact with no name, which the entry shows as Unknown.
             foreach (Job job in jobs)
                 if (contacts.Find(x => x.Id == job.ContactId) == null)
-                    contacts.Add(dbContacts.GetContact(job.ContactId));
+                    contacts.Add(dbContacts.GetContact(job.ContactId) ?? new Contact { Id = job.ContactId });
 
             var contact_list = contacts.ToList().OrderByDescending(x => x.DisplayName);
 
