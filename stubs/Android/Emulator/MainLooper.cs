@@ -78,16 +78,28 @@ namespace Android.Emulator
         }
 
         /// <summary>
-        /// Returns once nothing has been posted or run for the quiet time and nothing is due.
+        /// Returns once nothing has been posted or run on the main thread, and the process has done
+        /// no background work (queued work, or CPU time spent), for the quiet time, and nothing is
+        /// due.
         /// </summary>
         public void WaitIdle(TimeSpan quietTime)
         {
             var quiet = (long)quietTime.TotalMilliseconds;
+            var cpu = Environment.CpuUsage.TotalTime;
+            var sampled = clock.ElapsedMilliseconds;
             lock (gate)
             {
                 while (true)
                 {
                     var now = clock.ElapsedMilliseconds;
+                    if (now - sampled >= 20)
+                    {
+                        var used = Environment.CpuUsage.TotalTime;
+                        if ((used - cpu).TotalMilliseconds > 0.2 * (now - sampled) || ThreadPool.PendingWorkItemCount > 0)
+                            lastActivity = Math.Max(lastActivity, now);
+                        cpu = used;
+                        sampled = now;
+                    }
                     bool due = queue.Count > 0 && !queue.Values[0].timer && queue.Keys[0].due <= now;
                     if (running == 0 && !due && now - lastActivity >= quiet)
                         return;

@@ -34,6 +34,7 @@ namespace Android.Emulator
         internal readonly List<string> Toasts = new List<string>();
         internal (Activity activity, int requestCode)? Picker;
         internal Cell HeldCell;
+        internal int CrashesShown;
 
         readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer>();
 

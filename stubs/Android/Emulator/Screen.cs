@@ -83,9 +83,9 @@ namespace Android.Emulator
             phone.Toasts.Clear();
             lock (phone.Looper.Crashes)
             {
-                foreach (var e in phone.Looper.Crashes)
+                foreach (var e in phone.Looper.Crashes.Skip(phone.CrashesShown))
                     sb.AppendLine("-- the app stopped: " + e.GetType().Name + ": " + e.Message);
-                phone.Looper.Crashes.Clear();
+                phone.CrashesShown = phone.Looper.Crashes.Count;
             }
             return sb.ToString().TrimEnd();
         }
