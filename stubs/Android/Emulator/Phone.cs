@@ -35,6 +35,7 @@ namespace Android.Emulator
         internal (Activity activity, int requestCode)? Picker;
         internal Cell HeldCell;
         internal int CrashesShown;
+        bool finishing;
 
         readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer>();
 
@@ -120,8 +121,10 @@ namespace Android.Emulator
                     note = Looper.Invoke(() => Execute(verb, rest));
                     break;
             }
+            if (finishing)
+                End();
             if (Ended)
-                return note ?? "(the app has ended)";
+                return "(the app has ended)";
             Looper.WaitIdle(Quiet);
             var screen = Screen();
             return note == null ? screen : note + "\n" + screen;
@@ -204,8 +207,8 @@ namespace Android.Emulator
             if (page != null && page.SendBackButtonPressed())
                 return null;
             // Back on the first page finishes the activity.
-            Looper.Post(() => End());
-            return "(the app has ended)";
+            finishing = true;
+            return null;
         }
 
         internal void Show(Application application)
