@@ -81,7 +81,7 @@ namespace Android.Content
         internal void Save(Dictionary<string, string> values)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            new XDocument(new XElement("map", values.Select(v => new XElement("string", new XAttribute("name", v.Key), v.Value)))).Save(path);
+            File.WriteAllText(path, new XElement("map", values.Select(v => new XElement("string", new XAttribute("name", v.Key), v.Value))).ToString());
         }
 
         public string GetString(string key, string defValue) => Load().TryGetValue(key, out var v) ? v : defValue;
