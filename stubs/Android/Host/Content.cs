@@ -236,7 +236,6 @@ namespace Android.Provider
 
             public static class InterfaceConsts
             {
-                public const string Id = "_id";
                 public const string DisplayName = "display_name";
             }
         }
