@@ -35,7 +35,6 @@ namespace Werk.Tests
             var ci = new CultureInfo(culture);
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = ci;
             ci.ClearCachedData();
-            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Home);
             prepare?.Invoke(this);
             Phone = Phone.Start(typeof(MainActivity));
         }

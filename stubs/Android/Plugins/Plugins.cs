@@ -50,10 +50,7 @@ namespace Amazon.CognitoIdentity
     {
         public CognitoAWSCredentials(string identityPoolId, Amazon.RegionEndpoint region)
         {
-            IdentityPoolId = identityPoolId;
         }
-
-        public string IdentityPoolId { get; }
     }
 }
 
