@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Welvenix.Werk.CrossPlatform;
 using Xunit;
 using Store = Xamarin.InAppBilling.Store;
@@ -70,6 +71,8 @@ namespace Werk.Tests
                 Assert.Contains("New client credits: 3", screen);
                 Assert.Contains("Client already exists", s.AddClient("A"));
                 Assert.Contains("New client credits: 3", s.Send("tap Ok"));
+                s.AddClient("A");
+                Assert.DoesNotContain("(busy)", s.Send("back"));
                 Assert.Equal(new[] { "A", "B" }, s.Rows<Contact>().Select(c => c.DisplayName).OrderBy(n => n));
                 var a = s.Rows<Contact>().Single(c => c.DisplayName == "A");
                 Assert.Equal(("1", "a@x.example", "101", "Street 1", 10.00m), (a.OsId, a.Email, a.Phone, a.Address, a.Rate));
@@ -83,6 +86,8 @@ namespace Werk.Tests
             using (var s = new Session(prepare: p => p.SetPref("ClientCredits", "0")))
             {
                 Assert.Contains("No new client credits. Add a client to get more.", s.OpenMenu("Clients"));
+                Assert.Contains("You've used all your client credits. Add more?", s.AddClient("A"));
+                Assert.DoesNotContain("(busy)", s.Send("back"));
                 Assert.Contains("You've used all your client credits. Add more?", s.AddClient("A"));
                 Assert.Contains("Purchase was unsuccessful, please try again.", s.Send("tap Yes"));
                 Assert.Contains("list: no rows", s.Send("tap Ok"));
@@ -118,6 +123,8 @@ namespace Werk.Tests
                 Assert.Contains("[Rate] entry \"1.00\"", editor);
                 s.Send("tap Save");
                 Assert.Contains("[Rate] entry \"1.00\"", s.Send("tap B"));
+                Assert.Contains("Please enter a rate", s.Send("type Rate abc", "tap Save"));
+                Assert.Contains("== Client ==", s.Send("tap Ok"));
                 s.Send("pick RateTypePicker Hourly", "type Rate 20.00", "toggle RoundUp", "pick Rounding Fifteen minutes", "pick EmailPicker b2@x.example", "tap Save");
                 var b = s.Rows<Contact>().Single();
                 Assert.Equal((RateType.Hourly, 20.00m, true, RateRoundingType.FifteenMinutes, "b2@x.example"), (b.RateType, b.Rate, b.RoundRateUp, b.RateRounding, b.Email));
@@ -153,7 +160,7 @@ namespace Werk.Tests
         [Fact]
         public void TrackJob_SavesRouteCheckinsAndEarnings_DiscardSavesNothing()
         {
-            using (var s = new Session(prepare: p => Seed(p, Client("B", RateType.Distance, 1 / 1.60934m))))
+            using (var s = new Session(prepare: p => Seed(p, Client("B", RateType.Distance, 1 / 1.60934m), Client("A", RateType.Hourly, 3600))))
             {
                 Assert.Contains("Please select a client", s.Send("gps 52.3702 4.8952", "tap Start Tracking"));
                 s.Send("tap Ok", "tap Client", "tap B");
@@ -165,6 +172,7 @@ namespace Werk.Tests
                 var summary = s.Send("tap Stop Tracking");
                 Assert.Contains("button \"Discard\"", summary);
                 Assert.Contains("$0.69", summary);
+                Assert.DoesNotContain("52.39020", s.Send("gps 52.3902 4.8952"));
                 Assert.Contains("== Werk: $0.69 earned today ==", s.Send("tap Save"));
                 var job = s.Rows<Job>().Single();
                 Assert.InRange(job.Distance, 1110, 1114);
@@ -174,8 +182,9 @@ namespace Werk.Tests
                 Assert.Equal((job.Id, 1), (checkin.JobId, checkin.ContactId));
                 Assert.Equal(new[] { 52.3702, 52.3802, 52.3802 }, s.Rows<Position>().Where(p => p.JobId == job.Id).Select(p => p.Latitude));
 
-                s.Send("tap Start Tracking", "gps 52.3902 4.8952", "tap Stop Tracking");
-                Assert.Contains("== Werk: $0.69 earned today ==", s.Send("tap Discard"));
+                var earned = Regex.Match(s.Send("tap Client: B", "tap A", "tap Start Tracking", "tap Stop Tracking"), @"(\$[\d.]+)\nbutton ""Discard""").Groups[1].Value;
+                Assert.Contains("== Werk: $0.69 earned today ==", s.Send("tap Discard", "wait 2"));
+                Assert.Contains($"\n{earned}\n", s.Send("tap Client: A", "back"));
                 Assert.Single(s.Rows<Job>());
             }
         }
@@ -209,10 +218,11 @@ namespace Werk.Tests
                 var list = s.OpenMenu("Jobs");
                 Assert.Matches(@"row: B \| [^|]+ \| 1\.5 hrs \| 5\.0 mi \| \$5\.00\s+row: A \| [^|]+ \| 1\.0 hrs \| 0\.0 mi \| \$20\.00", list);
                 var page = s.Send("tap B");
-                Assert.Contains("map: centre 52.37500,4.89500 zoom", page);
+                Assert.Contains("map: centre 52.37500,4.89500 zoom 16.1", page);
                 Assert.Contains("line: 52.37000,4.89000 52.38000,4.90000 52.37200,4.89100", page);
                 Assert.Contains("marker: 52.37200,4.89100", page);
                 Assert.Contains("map: centre 52.37200,4.89100 zoom 15.0", s.Send("tap B"));
+                Assert.Contains("== Job ==", s.Send("back", "tap A"));
             }
         }
 

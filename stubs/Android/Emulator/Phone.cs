@@ -184,7 +184,9 @@ namespace Android.Emulator
         {
             if (Dialogs.Count > 0)
             {
-                Dialogs.RemoveAt(Dialogs.Count - 1);
+                var dialog = Dialogs[Dialogs.Count - 1];
+                Dialogs.Remove(dialog);
+                dialog.Cancel();
                 return null;
             }
             if (Picker is var (activity, code))

@@ -168,7 +168,9 @@ namespace Xamarin.Forms.Platform.Android
         {
             ((INavigationPageController)Element).Peek(1)?.SendDisappearing();
             Phone.Current.Attach(e.Page);
-            e.Page.SendAppearing();
+            // The new page appears once the platform has shown it, on the main thread, not inside
+            // the push.
+            Phone.Current.Looper.Post(() => e.Page.SendAppearing());
             e.Task = Task.FromResult(true);
         }
 

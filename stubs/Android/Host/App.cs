@@ -82,10 +82,17 @@ namespace Android.App
         internal string Message;
         internal readonly List<(string label, EventHandler<DialogClickEventArgs> handler)> Buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
 
+        /// <summary>
+        /// Raised when the back key dismisses the dialog instead of a button.
+        /// </summary>
+        public event EventHandler CancelEvent;
+
         public void Show()
         {
             Phone.Current.ShowDialog(this);
         }
+
+        internal void Cancel() => CancelEvent?.Invoke(this, EventArgs.Empty);
     }
 
     public class AlertDialog : Dialog

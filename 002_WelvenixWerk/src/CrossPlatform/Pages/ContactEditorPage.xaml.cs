@@ -1,5 +1,6 @@
 using System;
 using Welvenix.Werk.CrossPlatform.Pages.ViewModels;
+using Welvenix.Werk.CrossPlatform.Services;
 using Xamarin.Forms;
 
 namespace Welvenix.Werk.CrossPlatform.Pages
@@ -43,17 +44,20 @@ namespace Welvenix.Werk.CrossPlatform.Pages
         /// <summary>
         /// SaveInProgress stops a second tap from saving twice while the page is still being
         /// popped. It is cleared only after PopAsync finishes, so if anything before that throws,
-        /// the flag stays set.
+        /// the flag stays set. A blank or non-numeric rate saves nothing and keeps the page open.
         /// </summary>
         async void OnSave()
         {
-            if (!SaveInProgress)
+            decimal rate;
+            if (!decimal.TryParse(vm.Rate, out rate))
+            {
+                await DependencyService.Get<IPrompt>().Alert(null, "Please enter a rate");
+            }
+            else if (!SaveInProgress)
             {
                 SaveInProgress = true;
                 vm.Contact.RoundRateUp = vm.RoundUp;
                 vm.Contact.RateType = (RateType)vm.RateTypeText;
-                // Rate is parsed as text, so a blank or non-numeric entry throws here.
-                var rate = decimal.Parse(vm.Rate);
                 // Distance rates are stored per km. Outside metric units a per-mile entry is turned
                 // into per km by dividing by 1.60934, so 1.00 per mile is stored as about 0.6214.
                 if (App.Units != Units.Metric && vm.Contact.RateType == RateType.Distance)

@@ -47,13 +47,16 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 	                Markers.Add(m);
 	            }
 	            // The bounds start at the first recorded point and grow to fit every point. A job
-	            // with no positions throws here.
-	            var b = new Bounds(vm.Job.Positions[0], vm.Job.Positions[0]);
-	            foreach (var p in vm.Job.Positions)
+	            // with no positions keeps the map as it is.
+	            if (vm.Job.Positions.Count > 0)
 	            {
-	                b.Include(p);
+	                var b = new Bounds(vm.Job.Positions[0], vm.Job.Positions[0]);
+	                foreach (var p in vm.Job.Positions)
+	                {
+	                    b.Include(p);
+	                }
+                    MapView.SetBounds(b);
 	            }
-                MapView.SetBounds(b);
 	        }
 	    }
 

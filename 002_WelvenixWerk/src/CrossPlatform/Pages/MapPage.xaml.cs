@@ -249,14 +249,14 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 			{
                 var unit = UpdateUnits();
 			}
-			if (CurrentJob != null)
+			if (CurrentJob != null && vm.Tracking)
 			{
                 CurrentJob.Positions.Add(new CrossPlatform.Position(e.Position));
 			}
             vm.UpdatePosition(CurrentPosition);
             // Distance is -1 on the first fix and 0 when the position has not moved, so only real
             // movement extends the line.
-            if (CurrentPolyline != null && distance > 0)
+            if (CurrentPolyline != null && vm.Tracking && distance > 0)
             {
                 ThreadHelper.RunOnUiThread(() => { MapView.AddPointToPolyline(CurrentPosition, CurrentPolyline); });
             }

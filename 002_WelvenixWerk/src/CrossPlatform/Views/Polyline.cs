@@ -91,8 +91,9 @@ namespace Welvenix.Werk.CrossPlatform.Views
 				}
 				_Points = value;
 				RaisePropertyChanged(nameof(Points));
-				// Assigning null throws here, after the property has already changed to null.
-				_Points.CollectionChanged += _OnPointsChanged;
+				if (_Points != null) {
+					_Points.CollectionChanged += _OnPointsChanged;
+				}
 			}
 		}
 

@@ -389,7 +389,7 @@ namespace Welvenix.Werk.Droid.Renderers
         protected void OnElementRemovePolyline(object sender, PolylineEventArgs e)
         {
             Polyline poly = e.Polyline as Polyline;
-            poly.MapBoxPolyline.Remove();
+            poly.MapBoxPolyline?.Remove();
         }
 
         protected void ToLatLng(PolylineOptions options, List<CrossPlatform.Position> geo)
@@ -500,8 +500,8 @@ namespace Welvenix.Werk.Droid.Renderers
             double latitude = (box.Low.Latitude + box.High.Latitude) / 2;
             // Standard web-map zoom: log2 of the scaled ground circumference at this latitude per
             // metre-per-pixel, minus 8 for 256 px tiles. At the equator with 1.02 m/px this gives
-            // about 15.3.
-            double zoomScale = Math.Log((6372798.2 * Math.Cos(latitude * Math.PI / 180)) / metersPerPixel, 2) - 8;
+            // about 17.2.
+            double zoomScale = Math.Log((2 * Math.PI * 6378137 * Math.Cos(latitude * Math.PI / 180)) / metersPerPixel, 2) - 8;
             var latLngZoom = new LatLngZoom((box.Low.Latitude + box.High.Latitude) / 2, (box.Low.Longitude + box.High.Longitude) / 2, zoomScale);
 
             // set the zoom level, and keep the element's in step so a later ZoomLevel takes effect

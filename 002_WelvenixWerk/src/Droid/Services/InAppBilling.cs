@@ -25,6 +25,7 @@ namespace Welvenix.Werk.Droid.Services
 		private int BuyResponseCode;
 		private string BuyResponseSku;
 		private bool BuyResponseStatus;
+		private bool BuyResponded;
 		private Purchase Purchase;
 
 		public InAppBilling()
@@ -120,8 +121,10 @@ namespace Welvenix.Werk.Droid.Services
 				var product = p as Product;
 				lock (BuyLock)
 				{
+					BuyResponded = false;
 					Connection.BillingHandler.BuyProduct(product.GoogleProduct);
-					System.Threading.Monitor.Wait(BuyLock);
+					if (!BuyResponded)
+						System.Threading.Monitor.Wait(BuyLock);
 					if (!BuyResponseStatus)
 					{
 						if (BuyResponseCode == ItemAlreadyOwnedResponseCode)
@@ -166,6 +169,7 @@ namespace Welvenix.Werk.Droid.Services
 				BuyResponseStatus = false;
 				BuyResponseCode = responseCode;
 				BuyResponseSku = sku;
+				BuyResponded = true;
 				System.Threading.Monitor.Pulse(BuyLock);
 			}
 		}
@@ -175,6 +179,7 @@ namespace Welvenix.Werk.Droid.Services
 			lock (BuyLock)
 			{
 				BuyResponseStatus = false;
+				BuyResponded = true;
 				System.Threading.Monitor.Pulse(BuyLock);
 			}
 		}
@@ -184,6 +189,7 @@ namespace Welvenix.Werk.Droid.Services
 			lock (BuyLock)
 			{
 				BuyResponseStatus = false;
+				BuyResponded = true;
 				System.Threading.Monitor.Pulse(BuyLock);
 			}
 		}
@@ -195,6 +201,7 @@ namespace Welvenix.Werk.Droid.Services
 				BuyResponseStatus = false;
 				BuyResponseCode = responseCode;
 				BuyResponseSku = sku;
+				BuyResponded = true;
 				System.Threading.Monitor.Pulse(BuyLock);
 			}
 		}
@@ -205,6 +212,7 @@ namespace Welvenix.Werk.Droid.Services
 			{
 				Purchase = purchase;
 				BuyResponseStatus = true;
+				BuyResponded = true;
 				System.Threading.Monitor.Pulse(BuyLock);
 			}
 		}

@@ -31,7 +31,14 @@ namespace Welvenix.Werk.Droid.Services
                     System.Threading.Monitor.Pulse(signal);
                 }
             });
-            Device.BeginInvokeOnMainThread(() => alert.Show());
+            Device.BeginInvokeOnMainThread(() => alert.Show().CancelEvent += (senderAlert, args) =>
+            {
+                lock (signal)
+                {
+                    buttonTapped = true;
+                    System.Threading.Monitor.Pulse(signal);
+                }
+            });
             await Task.Factory.StartNew(() =>
             {
                 lock (signal)
@@ -83,7 +90,15 @@ namespace Welvenix.Werk.Droid.Services
                     System.Threading.Monitor.Pulse(signal);
                 }
             });
-            Device.BeginInvokeOnMainThread(() => alert.Show());
+            Device.BeginInvokeOnMainThread(() => alert.Show().CancelEvent += (senderAlert, args) =>
+            {
+                lock (signal)
+                {
+                    result = false;
+                    buttonTapped = true;
+                    System.Threading.Monitor.Pulse(signal);
+                }
+            });
             await Task.Factory.StartNew(() =>
             {
                 lock (signal)

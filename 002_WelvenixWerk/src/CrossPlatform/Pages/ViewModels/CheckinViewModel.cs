@@ -61,7 +61,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
             {
                 if (this.Checkin.Position != null)
                 {
-                    return string.Format("{0} {1}", this.Checkin.Position.Timestamp.DateTime.ToLocalTime().ToShortDateString(), this.Checkin.Position.Timestamp.DateTime.ToLocalTime().ToShortTimeString());
+                    return string.Format("{0} {1}", this.Checkin.Position.Timestamp.LocalDateTime.ToShortDateString(), this.Checkin.Position.Timestamp.LocalDateTime.ToShortTimeString());
                 }
                 return "Unknown";
             }

@@ -101,6 +101,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
                     EarnTracked = string.Format("{0:C}", 0);
                 }
                 else {
+                    Timer?.Stop();
                     TrackLabelText = "Start Tracking";
                     TrackLabelColor = Color.Green;
                 }
