@@ -6,16 +6,16 @@ using Java.Lang;
 
 namespace Mapbox.MultiTouch.GestureDetectors
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']"
-	[Register("com/drasavan/android/multitouch/gesturedetectors/BaseGestureDetector", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']"
+	[Register("com/almeros/android/multitouch/gesturedetectors/BaseGestureDetector", DoNotGenerateAcw=true)]
 	public abstract partial class BaseGestureDetector : Java.Lang.Object
 	{
-		// Java class based field info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='PRESSURE_THRESHOLD']"
+		// Java class based field info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='PRESSURE_THRESHOLD']"
 		// Local field data
 		[Register ("PRESSURE_THRESHOLD")]
 		protected const float PressureThreshold = (float) 0.67;
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mContext']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mContext']"
 		// Local field info
 		static IntPtr mContext_jfieldId;
 
@@ -50,7 +50,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mCurrEvent']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mCurrEvent']"
 		// Local field info
 		static IntPtr mCurrEvent_jfieldId;
 
@@ -78,7 +78,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mCurrPressure']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mCurrPressure']"
 		// Local field info
 		static IntPtr mCurrPressure_jfieldId;
 
@@ -99,7 +99,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mGestureInProgress']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mGestureInProgress']"
 		// Local field info
 		static IntPtr mGestureInProgress_jfieldId;
 
@@ -120,7 +120,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mPrevEvent']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mPrevEvent']"
 		// Local field info
 		static IntPtr mPrevEvent_jfieldId;
 
@@ -148,7 +148,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mPrevPressure']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mPrevPressure']"
 		// Local field info
 		static IntPtr mPrevPressure_jfieldId;
 
@@ -169,7 +169,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			}
 		}
 
-		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mTimeDelta']"
+		// Java class based property info. Metadata.xml XPath field reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/field[@name='mTimeDelta']"
 		// Local field info
 		static IntPtr mTimeDelta_jfieldId;
 
@@ -195,7 +195,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 			get {
 				// FindClass stores the class handle in java_class_handle on the first call and
 				// returns the cached handle afterwards.
-				return JNIEnv.FindClass ("com/drasavan/android/multitouch/gesturedetectors/BaseGestureDetector", ref java_class_handle);
+				return JNIEnv.FindClass ("com/almeros/android/multitouch/gesturedetectors/BaseGestureDetector", ref java_class_handle);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		static IntPtr id_resetState;
 		static IntPtr id_updateStateByEvent_Landroid_view_MotionEvent_;
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='getEventTime' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='getEventTime' and count(parameter)=0]"
 		public virtual unsafe long EventTime {
 			// The third Register argument names the static method the runtime calls to get the
 			// callback delegate when a managed subclass overrides this getter.
@@ -280,7 +280,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='isInProgress' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='isInProgress' and count(parameter)=0]"
 		public virtual unsafe bool IsInProgress {
 			[Register ("isInProgress", "()Z", "GetIsInProgressHandler")]
 			get {
@@ -318,7 +318,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='getTimeDelta' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='getTimeDelta' and count(parameter)=0]"
 		public virtual unsafe long TimeDelta {
 			[Register ("getTimeDelta", "()J", "GetGetTimeDeltaHandler")]
 			get {
@@ -356,7 +356,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='handleInProgressEvent' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='handleInProgressEvent' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.view.MotionEvent']]"
 		[Register ("handleInProgressEvent", "(ILandroid/view/MotionEvent;)V", "GetHandleInProgressEvent_ILandroid_view_MotionEvent_Handler")]
 		protected abstract void HandleInProgressEvent (int actionCode, MotionEvent evt);
 
@@ -383,7 +383,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='handleStartProgressEvent' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='handleStartProgressEvent' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.view.MotionEvent']]"
 		[Register ("handleStartProgressEvent", "(ILandroid/view/MotionEvent;)V", "GetHandleStartProgressEvent_ILandroid_view_MotionEvent_Handler")]
 		protected abstract void HandleStartProgressEvent (int actionCode, MotionEvent evt);
 
@@ -408,7 +408,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='onTouchEvent' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='onTouchEvent' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
 		static Delegate cb_onTouchEvent_Landroid_view_MotionEvent_;
 
 		#pragma warning disable 0169
@@ -432,7 +432,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='resetState' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='resetState' and count(parameter)=0]"
 		[Register ("resetState", "()V", "GetResetStateHandler")]
 		protected virtual unsafe void ResetState ()
 		{
@@ -469,7 +469,7 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='updateStateByEvent' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']/method[@name='updateStateByEvent' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
 		static Delegate cb_updateStateByEvent_Landroid_view_MotionEvent_;
 		#pragma warning disable 0169
 		static Delegate GetUpdateStateByEvent_Landroid_view_MotionEvent_Handler ()
@@ -492,8 +492,8 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		#pragma warning restore 0169
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']"
-	[global::Android.Runtime.Register ("com/drasavan/android/multitouch/gesturedetectors/BaseGestureDetector", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='BaseGestureDetector']"
+	[global::Android.Runtime.Register ("com/almeros/android/multitouch/gesturedetectors/BaseGestureDetector", DoNotGenerateAcw=true)]
 	internal partial class BaseGestureDetectorInvoker : BaseGestureDetector {
 
 		static IntPtr id_handleInProgressEvent_ILandroid_view_MotionEvent_;

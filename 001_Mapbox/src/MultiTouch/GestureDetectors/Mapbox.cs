@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 
 namespace Mapbox.MultiTouch.GestureDetectors {
-	[global::Android.Runtime.RegisterAttribute ("com/drasavan/android/multitouch/gesturedetectors/TwoFingerGestureDetector", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.RegisterAttribute ("com/almeros/android/multitouch/gesturedetectors/TwoFingerGestureDetector", DoNotGenerateAcw=true)]
 	public abstract partial class TwoFingerGestureDetector : global::Mapbox.MultiTouch.GestureDetectors.BaseGestureDetector {
 		internal static IntPtr java_class_handle;
 
@@ -94,7 +94,7 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		}
 
 		static IntPtr id_ctor_Landroid_content_Context_;
-		// Metadata.xml XPath reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/constructor[@name='TwoFingerGestureDetector' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/constructor[@name='TwoFingerGestureDetector' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 
 		private static Delegate cb_getCurrentSpan;
 		#pragma warning disable 0169
@@ -139,7 +139,7 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		#pragma warning restore 0169
 
 		static IntPtr id_getCurrentSpan;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getCurrentSpan' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getCurrentSpan' and count(parameter)=0]"
 		private static Delegate cb_getFocusX;
 		#pragma warning disable 0169
 
@@ -176,7 +176,7 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		#pragma warning restore 0169
 
 		static IntPtr id_getFocusX;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getFocusX' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getFocusX' and count(parameter)=0]"
 		private static Delegate cb_getFocusY;
 		#pragma warning disable 0169
 
@@ -211,7 +211,7 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		#pragma warning restore 0169
 
 		static IntPtr id_getFocusY;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getFocusY' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getFocusY' and count(parameter)=0]"
 		private static Delegate cb_getPreviousSpan;
 		#pragma warning disable 0169
 
@@ -247,13 +247,13 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		#pragma warning restore 0169
 
 		static IntPtr id_getPreviousSpan;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getPreviousSpan' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getPreviousSpan' and count(parameter)=0]"
 		static IntPtr id_determineFocalPoint_Landroid_view_MotionEvent_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='determineFocalPoint' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='determineFocalPoint' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
 		static IntPtr id_getRawX_Landroid_view_MotionEvent_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getRawX' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getRawX' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
 		static IntPtr id_getRawY_Landroid_view_MotionEvent_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getRawY' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='getRawY' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
 		private static Delegate cb_isSloppyGesture_Landroid_view_MotionEvent_;
 		#pragma warning disable 0169
 
@@ -281,13 +281,13 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		#pragma warning restore 0169
 
 		static IntPtr id_isSloppyGesture_Landroid_view_MotionEvent_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='isSloppyGesture' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']/method[@name='isSloppyGesture' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
 
 		internal static IntPtr class_ref {
 			get {
 				// FindClass caches the class reference in java_class_handle, so only the first
 				// call does the lookup.
-				return JNIEnv.FindClass ("com/drasavan/android/multitouch/gesturedetectors/TwoFingerGestureDetector", ref java_class_handle);
+				return JNIEnv.FindClass ("com/almeros/android/multitouch/gesturedetectors/TwoFingerGestureDetector", ref java_class_handle);
 			}
 		}
 
@@ -312,8 +312,8 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 
 namespace Mapbox.MultiTouch.GestureDetectors {
 	// The base type is abstract and java might try to instantiate it.
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.drasavan.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']"
-	[global::Android.Runtime.Register ("com/drasavan/android/multitouch/gesturedetectors/TwoFingerGestureDetector", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.almeros.android.multitouch.gesturedetectors']/class[@name='TwoFingerGestureDetector']"
+	[global::Android.Runtime.Register ("com/almeros/android/multitouch/gesturedetectors/TwoFingerGestureDetector", DoNotGenerateAcw=true)]
 	internal class TwoFingerGestureDetectorInvoker : TwoFingerGestureDetector {
 		static IntPtr id_handleInProgressEvent_ILandroid_view_MotionEvent_;
 		static IntPtr id_handleStartProgressEvent_ILandroid_view_MotionEvent_;
@@ -336,7 +336,7 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 	}
 }
 namespace Mapbox.Utils {
-	[global::Android.Runtime.RegisterAttribute ("com/mapbox/lorvobex/utils/ApiAccess", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.RegisterAttribute ("com/mapbox/mapboxsdk/utils/ApiAccess", DoNotGenerateAcw=true)]
 	public sealed class ApiAccess : global::Java.Lang.Object {
 
 		static IntPtr id_ctor;
@@ -373,12 +373,12 @@ namespace Mapbox.Utils {
 
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("com/mapbox/lorvobex/utils/ApiAccess", ref java_class_handle);
+				return JNIEnv.FindClass ("com/mapbox/mapboxsdk/utils/ApiAccess", ref java_class_handle);
 			}
 		}
 
 		static IntPtr id_getToken_Landroid_content_Context_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.mapbox.lorvobex.utils']/class[@name='ApiAccess']/method[@name='getToken' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.mapbox.mapboxsdk.utils']/class[@name='ApiAccess']/method[@name='getToken' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
@@ -397,8 +397,8 @@ namespace Mapbox.Utils {
 }
 
 namespace Mapbox.Utils {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.mapbox.lorvobex.utils']/class[@name='MathUtils']"
-	[global::Android.Runtime.RegisterAttribute ("com/mapbox/lorvobex/utils/MathUtils", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.mapbox.mapboxsdk.utils']/class[@name='MathUtils']"
+	[global::Android.Runtime.RegisterAttribute ("com/mapbox/mapboxsdk/utils/MathUtils", DoNotGenerateAcw=true)]
 	public class MathUtils : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
 
@@ -434,12 +434,12 @@ namespace Mapbox.Utils {
 
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("com/mapbox/lorvobex/utils/MathUtils", ref java_class_handle);
+				return JNIEnv.FindClass ("com/mapbox/mapboxsdk/utils/MathUtils", ref java_class_handle);
 			}
 		}
 
 		static IntPtr id_clamp_DDD;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.mapbox.lorvobex.utils']/class[@name='MathUtils']/method[@name='clamp' and count(parameter)=3 and parameter[1][@type='double'] and parameter[2][@type='double'] and parameter[3][@type='double']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.mapbox.mapboxsdk.utils']/class[@name='MathUtils']/method[@name='clamp' and count(parameter)=3 and parameter[1][@type='double'] and parameter[2][@type='double'] and parameter[3][@type='double']]"
 
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

@@ -196,13 +196,13 @@ namespace Mapbox.MultiTouch.GestureDetectors {
 		[Register ("com/almeros/android/multitouch/gesturedetectors/MoveGestureDetector$OnMoveGestureListener", "", "Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker")]
 		public interface IOnMoveGestureListener : IJavaObject, IDisposable {
 
-			[Register ("onMove", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)Z", "GetOnMove_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, LorvoBex.Android")]
+			[Register ("onMove", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)Z", "GetOnMove_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, MapboxSDK.Android")]
 			bool OnMove (Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector detector);
 
-			[Register ("onMoveBegin", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)Z", "GetOnMoveBegin_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, LorvoBex.Android")]
+			[Register ("onMoveBegin", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)Z", "GetOnMoveBegin_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, MapboxSDK.Android")]
 			bool OnMoveBegin (Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector detector);
 
-			[Register ("onMoveEnd", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)V", "GetOnMoveEnd_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, LorvoBex.Android")]
+			[Register ("onMoveEnd", "(Lcom/almeros/android/multitouch/gesturedetectors/MoveGestureDetector;)V", "GetOnMoveEnd_Lcom_almeros_android_multitouch_gesturedetectors_MoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector/IOnMoveGestureListenerInvoker, MapboxSDK.Android")]
 			void OnMoveEnd (Mapbox.MultiTouch.GestureDetectors.MoveGestureDetector detector);
 
 		}

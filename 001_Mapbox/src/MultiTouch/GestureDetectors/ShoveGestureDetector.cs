@@ -11,13 +11,13 @@ namespace Mapbox.MultiTouch.GestureDetectors
 		[global::Android.Runtime.Register("com/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector$OnShoveGestureListener", "", "Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker")]
 		public interface IOnShoveGestureListener : global::Android.Runtime.IJavaObject, global::System.IDisposable {
 
-			[global::Android.Runtime.Register ("onShove", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)Z", "GetOnShove_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, LorvoBex.Android")]
+			[global::Android.Runtime.Register ("onShove", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)Z", "GetOnShove_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, MapboxSDK.Android")]
 			bool OnShove (global::Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector detector);
 
-			[global::Android.Runtime.Register ("onShoveBegin", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)Z", "GetOnShoveBegin_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, LorvoBex.Android")]
+			[global::Android.Runtime.Register ("onShoveBegin", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)Z", "GetOnShoveBegin_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, MapboxSDK.Android")]
 			bool OnShoveBegin (global::Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector detector);
 
-			[global::Android.Runtime.Register ("onShoveEnd", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)V", "GetOnShoveEnd_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, LorvoBex.Android")]
+			[global::Android.Runtime.Register ("onShoveEnd", "(Lcom/almeros/android/multitouch/gesturedetectors/ShoveGestureDetector;)V", "GetOnShoveEnd_Lcom_almeros_android_multitouch_gesturedetectors_ShoveGestureDetector_Handler:Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector/IOnShoveGestureListenerInvoker, MapboxSDK.Android")]
 			void OnShoveEnd (global::Mapbox.MultiTouch.GestureDetectors.ShoveGestureDetector detector);
 
 		}
