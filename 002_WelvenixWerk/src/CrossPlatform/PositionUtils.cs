@@ -106,11 +106,11 @@ namespace Welvenix.Werk.CrossPlatform
             {
                 // Each 5-bit chunk is sent low bits first, with 0x20 set on every chunk except the
                 // last, and is offset by '?' (63) so it is printable.
-                char bite = (char)((0x20L | (v & 0x1fL)) + (long)'?');
+                char bite = (char)((0x20L | (v & 0x1fL)) + '?');
                 result += bite;
                 v >>= 5;
             }
-            char bite2 = (char)(v + (long)'?');
+            char bite2 = (char)(v + '?');
             result += bite2;
         }
 

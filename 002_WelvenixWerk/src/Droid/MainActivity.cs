@@ -77,7 +77,6 @@ namespace Welvenix.Werk.Droid
                 {
                     case (CONTACT_PICKER_RESULT):
                         {
-                            var extras = data.Extras;
                             Android.Net.Uri contactUri = data.Data;
                             // The last segment of the picked contact's URI is kept as the
                             // contact's OS id, which the device contacts service reads from.

@@ -62,7 +62,7 @@ namespace Welvenix.Werk.CrossPlatform.Controls
     /// This is a cross-platform view that sends map commands as events. The platform renderer
     /// subscribes to those events and does the drawing.
     /// </summary>
-    public class MapBoxControl : View, Controls.IMapControl
+    public class MapBoxControl : View, IMapControl
     {
         /// <summary>
         /// Defaults are a direction of 0, a centre of 0,0, zoom level 15 and the emerald style.

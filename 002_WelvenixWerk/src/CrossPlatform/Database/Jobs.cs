@@ -309,8 +309,7 @@ namespace Welvenix.Werk.CrossPlatform.Database
                 Contacts cm = new Contacts();
                 j.Client = cm.GetContact(j.ContactId);
 
-                // Query returns a List, so this cast holds.
-                j.Positions = (List<Position>)db.Query<Position>("SELECT * FROM [Position] WHERE [JobId] = ?", j.Id);
+                j.Positions = db.Query<Position>("SELECT * FROM [Position] WHERE [JobId] = ?", j.Id);
                 Checkins chm = new Checkins();
                 j.Checkins = chm.GetCheckins(j).ToList();
                 

@@ -187,7 +187,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 	            // Background updates stay allowed so a running job keeps recording while the app
 	            // is hidden. The start task is not awaited.
 	            locator.AllowsBackgroundUpdates = true;
-	            var a = locator.StartListeningAsync(10, 1, false);
+	            locator.StartListeningAsync(10, 1, false);
             }
             if (CurrentPosition == null)
 	        {
@@ -222,7 +222,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
             // left.
             if (!vm.Tracking && locator.IsListening)
             {
-                var a = locator.StopListeningAsync();
+                locator.StopListeningAsync();
             }
         }
 
@@ -247,7 +247,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
             CurrentPosition = e.Position;
             if (first)
 			{
-                var unit = UpdateUnits();
+                UpdateUnits();
 			}
 			if (CurrentJob != null && vm.Tracking)
 			{

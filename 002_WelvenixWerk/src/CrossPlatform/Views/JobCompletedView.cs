@@ -177,27 +177,23 @@ namespace Welvenix.Werk.CrossPlatform.Views
         string GetTimeTracked()
         {
             // The int cast overflows for durations longer than about 68 years.
-            var ts = new TimeSpan(0, 0, (int)Math.Round((double)Job.Duration));
+            var ts = new TimeSpan(0, 0, (int)Math.Round(Job.Duration));
             var lst = new System.Collections.Generic.List<string>();
             if (ts.Days > 0)
             {
-                var txt = "d";
-                lst.Add($"{ts.Days} {txt}");
+                lst.Add($"{ts.Days} d");
             }
             if (ts.Hours > 0 || ts.Days > 0)
             {
-                var txt = "h";
-                lst.Add($"{ts.Hours} {txt}");
+                lst.Add($"{ts.Hours} h");
             }
             if (ts.Minutes > 0 || ts.Hours > 0 || ts.Days > 0)
             {
-                var txt = "m";
-                lst.Add($"{ts.Minutes} {txt}");
+                lst.Add($"{ts.Minutes} m");
             }
             if (ts.Hours < 1 && ts.Days == 0)
             {
-                double seconds = ts.Seconds;
-                lst.Add($"{seconds:F0} s");
+                lst.Add($"{ts.Seconds:F0} s");
             }
             return String.Join(" ", lst);
         }

@@ -146,7 +146,7 @@ namespace Welvenix.Werk.Droid.Renderers
             public Marker()
             {
                 Options = new MarkerOptions();
-                IconFactory iFact = IconFactory.GetInstance(Forms.Context);
+                IconFactory.GetInstance(Forms.Context);
                 PropertyChanged += PropertyChangedHandler;
             }
 
@@ -488,7 +488,7 @@ namespace Welvenix.Werk.Droid.Renderers
             double mapWidthInPixels = PositionUtils.Distance(box.Low, box.High) * 1.1d;
 
             // get screen dimensions
-            Display display = ((Android.App.Activity)(Forms.Context as MainActivity)).WindowManager.DefaultDisplay;
+            Display display = (Forms.Context as MainActivity).WindowManager.DefaultDisplay;
             Point size = new Point();
             display.GetSize(size);
             int screenWidthInPixels = size.X;

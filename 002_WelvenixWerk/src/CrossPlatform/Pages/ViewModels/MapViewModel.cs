@@ -122,22 +122,18 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
             var els = new List<string>();
             if (ts.Days > 0)
             {
-                string units = "d";
-                els.Add(string.Format("{0} {1}", ts.Days, units));
+                els.Add(string.Format("{0} d", ts.Days));
             }
             if (ts.Hours > 0 || ts.Days > 0)
             {
-                string units = "h";
-                els.Add(string.Format("{0} {1}", ts.Hours, units));
+                els.Add(string.Format("{0} h", ts.Hours));
             }
             if (ts.Minutes > 0 || ts.Hours > 0 || ts.Days > 0)
             {
-                string units = "m";
-                els.Add(string.Format("{0} {1}", ts.Minutes, units));
+                els.Add(string.Format("{0} m", ts.Minutes));
             }
             if (ts.Hours < 1 && ts.Days == 0) {
-                double seconds = ts.Seconds;
-                els.Add(string.Format("{0:F0} s", seconds));
+                els.Add(string.Format("{0:F0} s", ts.Seconds));
             }
             TimeTracked = string.Join(" ", els);
 
