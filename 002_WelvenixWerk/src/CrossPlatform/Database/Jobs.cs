@@ -24,7 +24,7 @@ namespace Welvenix.Werk.CrossPlatform.Database
                 db = Xamarin.Forms.DependencyService.Get<ISQLite>().GetConnection();
                 db.CreateTable<Checkin>();                
         }
-        public void UpdateContact(Checkin j)
+        public void UpdateCheckin(Checkin j)
         {
             lock(DbLock)
             {

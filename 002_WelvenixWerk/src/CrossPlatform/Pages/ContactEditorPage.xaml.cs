@@ -57,7 +57,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages
             {
                 SaveInProgress = true;
                 vm.Contact.RoundRateUp = vm.RoundUp;
-                vm.Contact.RateType = (RateType)vm.RateTypeText;
+                vm.Contact.RateType = (RateType)vm.RateTypeIndex;
                 // Distance rates are stored per km. Outside metric units a per-mile entry is turned
                 // into per km by dividing by 1.60934, so 1.00 per mile is stored as about 0.6214.
                 if (App.Units != Units.Metric && vm.Contact.RateType == RateType.Distance)

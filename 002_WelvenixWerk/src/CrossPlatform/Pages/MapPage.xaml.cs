@@ -160,9 +160,9 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 			MapView.RaiseClearPolylines();
 			vm.Tracking = false;
 			var jobs = new Database.Jobs();
-			var jobs2 = jobs.GetJobs(System.DateTime.Today, System.DateTime.Today.AddDays(1));
+			var todaysJobs = jobs.GetJobs(System.DateTime.Today, System.DateTime.Today.AddDays(1));
 			decimal earned = 0;
-			foreach (var j in jobs2)
+			foreach (var j in todaysJobs)
 			{
                 earned += j.Earned;
 			}
@@ -203,9 +203,9 @@ namespace Welvenix.Werk.CrossPlatform.Pages
 			if (!vm.Tracking)
 			{
 				var jobs = new Database.Jobs();
-				var jobs2 = jobs.GetJobs(System.DateTime.Today, System.DateTime.Today.AddDays(1));
+				var todaysJobs = jobs.GetJobs(System.DateTime.Today, System.DateTime.Today.AddDays(1));
 				decimal earned = 0;
-			    foreach (var j in jobs2)
+			    foreach (var j in todaysJobs)
 			    {
 			        earned = earned + j.Earned;
 			    }

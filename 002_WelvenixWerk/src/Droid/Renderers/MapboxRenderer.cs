@@ -485,7 +485,7 @@ namespace Welvenix.Werk.Droid.Renderers
         {
             var box = args.Bounds;
 
-            double mapWidthInPixels = PositionUtils.Distance(box.Low, box.High) * 1.1d;
+            double mapWidthInMeters = PositionUtils.Distance(box.Low, box.High) * 1.1d;
 
             // get screen dimensions
             Display display = (Forms.Context as MainActivity).WindowManager.DefaultDisplay;
@@ -494,14 +494,14 @@ namespace Welvenix.Werk.Droid.Renderers
             int screenWidthInPixels = size.X;
             // Example: a 1100 m padded diagonal on a 1080 px wide screen gives about 1.02 m per
             // pixel.
-            double metersPerPixel = mapWidthInPixels / screenWidthInPixels;
+            double metersPerPixel = mapWidthInMeters / screenWidthInPixels;
 
             // get the zoom level
             double latitude = (box.Low.Latitude + box.High.Latitude) / 2;
             // Standard web-map zoom: log2 of the scaled ground circumference at this latitude per
             // metre-per-pixel, minus 8 for 256 px tiles. At the equator with 1.02 m/px this gives
             // about 17.2.
-            double zoomScale = Math.Log((2 * Math.PI * 6378137 * Math.Cos(latitude * Math.PI / 180)) / metersPerPixel, 2) - 8;
+            double zoomScale = Math.Log((2 * Math.PI * PositionUtils.Radius * Math.Cos(latitude * Math.PI / 180)) / metersPerPixel, 2) - 8;
             var latLngZoom = new LatLngZoom((box.Low.Latitude + box.High.Latitude) / 2, (box.Low.Longitude + box.High.Longitude) / 2, zoomScale);
 
             // set the zoom level, and keep the element's in step so a later ZoomLevel takes effect

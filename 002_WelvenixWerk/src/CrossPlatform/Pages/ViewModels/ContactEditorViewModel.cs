@@ -15,7 +15,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 		protected List<string> _PhoneList;
 		protected List<string> _AddressList;
 
-		protected int _RateTypeText;
+		protected int _RateTypeIndex;
 		protected bool _HourlyEnabled;
 		protected string _Rate;
 		protected bool _RoundUp;
@@ -27,7 +27,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 		{
 			Contact = c;
 
-			// Initial label assumes hourly; RateTypeText below replaces it to match the contact's
+			// Initial label assumes hourly; RateTypeIndex below replaces it to match the contact's
 			// rate type.
 			RateLabelText = $"Rate ({System.Globalization.RegionInfo.CurrentRegion.CurrencySymbol}/hr): ";
 			DisplayName = c.DisplayName;
@@ -67,7 +67,7 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 				}
 			}
 
-			RateTypeText = (int)c.RateType;
+			RateTypeIndex = (int)c.RateType;
 			decimal rateFinal = c.Rate;
 			// Distance rates are stored per km; outside metric units they are shown per mile,
 			// multiplied by 1.60934, e.g. 1.00 per km shows as 1.61.
@@ -152,21 +152,21 @@ namespace Welvenix.Werk.CrossPlatform.Pages.ViewModels
 			}
 		}
 
-		public int RateTypeText {
+		public int RateTypeIndex {
 			get {
-				return _RateTypeText;
+				return _RateTypeIndex;
 			} set {
-				_RateTypeText = value;
-				RaisePropertyChanged(nameof(RateTypeText));
+				_RateTypeIndex = value;
+				RaisePropertyChanged(nameof(RateTypeIndex));
 				// Hourly-only controls are enabled only for type 0.
-				HourlyEnabled = _RateTypeText == 0;
+				HourlyEnabled = _RateTypeIndex == 0;
 				// 0 is hourly, 1 per job, 2 per distance; any other value throws after the new
 				// value is already stored and announced.
-				if (_RateTypeText == 0) {
+				if (_RateTypeIndex == 0) {
 					RateLabelText = $"Rate ({System.Globalization.RegionInfo.CurrentRegion.CurrencySymbol}/hr): ";
-				} else if (_RateTypeText == 1) {
+				} else if (_RateTypeIndex == 1) {
 					RateLabelText = $"Rate ({System.Globalization.RegionInfo.CurrentRegion.CurrencySymbol}/job): ";
-				} else if (_RateTypeText == 2) {
+				} else if (_RateTypeIndex == 2) {
 					// The distance label follows the region's metric setting, not App.Units used
 					// for the rate conversion.
 					if (System.Globalization.RegionInfo.CurrentRegion.IsMetric) {
